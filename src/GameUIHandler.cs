@@ -4,8 +4,11 @@ using UnityEngine.UI;
 
 public class GameUIHandler : MonoBehaviour {
 
-    public BikeControl bikeControl;
+    public CarController bikeControl;
     public Game game;
+    public Camera[] cameras;
+
+    private int currentCamera = 0;
 
     Text scoreText;
     Text scoreTextShadow;
@@ -32,16 +35,19 @@ public class GameUIHandler : MonoBehaviour {
 
     public void OnBrakeDown()
     {
-        bikeControl.accelInput = -1.0f;
+        bikeControl.brakeInput = 1.0f;
     }
 
     public void OnBrakeUp()
     {
-        bikeControl.accelInput = 0.0f;
+        bikeControl.brakeInput = 0.0f;
     }
 	
 	public void OnChangeCamera()
     {
+        cameras[currentCamera].enabled = false;
+        currentCamera = (currentCamera + 1) % cameras.Length;
+        cameras[currentCamera].enabled = true;
     }
 
     public void OnPause()

@@ -1,0 +1,6 @@
+// Stand-in for Unity's ExecuteInEditMode; there is no editor.
+namespace UnityEngine;
+
+public class ExecuteInEditMode : System.Attribute
+{
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity's KeyCode.
+namespace UnityEngine;
+
+public enum KeyCode
+{
+    Escape = 27,
+    Space = 32
+}

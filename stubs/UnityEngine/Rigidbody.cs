@@ -1,0 +1,7 @@
+// Stand-in for Unity's Rigidbody; no physics runs.
+namespace UnityEngine;
+
+public class Rigidbody : Component
+{
+    public Vector3 velocity;
+}

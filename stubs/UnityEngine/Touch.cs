@@ -1,0 +1,4 @@
+// Stand-in for Unity's Touch.
+namespace UnityEngine;
+
+public record struct Touch(TouchPhase phase, Vector2 position);

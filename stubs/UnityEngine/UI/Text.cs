@@ -1,0 +1,6 @@
+// Stand-in for Unity's UI Text; nothing is drawn.
+namespace UnityEngine.UI;
+
+public class Text : MonoBehaviour
+{
+}

@@ -1,0 +1,9 @@
+// Stand-in for Unity's WaitForSeconds.
+namespace UnityEngine;
+
+public class WaitForSeconds
+{
+    public readonly float seconds;
+
+    public WaitForSeconds(float seconds) => this.seconds = seconds;
+}
