@@ -10,7 +10,6 @@ public static class Engine
 {
     public static readonly List<GameObject> objects = new();
     internal static readonly List<GameObject> destroyed = new();
-    internal static readonly List<(float time, MonoBehaviour target, string methodName)> calls = new();
     private static readonly List<(float time, IEnumerator routine)> routines = new();
 
     public static void Step(float seconds)
@@ -25,14 +24,6 @@ public static class Engine
                 Send(component, "Start");
             }
             Send(component, "Update");
-        }
-        foreach (var call in calls.ToArray())
-        {
-            if (call.time <= Time.time)
-            {
-                calls.Remove(call);
-                Send(call.target, call.methodName);
-            }
         }
         foreach (var waiting in routines.ToArray())
         {
@@ -50,7 +41,6 @@ public static class Engine
     public static void Reset()
     {
         objects.Clear();
-        calls.Clear();
         routines.Clear();
         Time.time = 0;
         Time.timeScale = 1;
