@@ -61,6 +61,7 @@ public class TextureButton : MonoBehaviour {
         for (int i = 0; i < Input.touches.Length; ++i)
         {
             Touch touch = Input.GetTouch(i);
+            if (touch.fingerId >= touchDown.Length) continue;
 
             switch (touch.phase)
             {
@@ -68,7 +69,7 @@ public class TextureButton : MonoBehaviour {
                     if (r.Contains(ScaleToVirtual(touch.position)))
                     {
                         down = true;
-                        touchDown[i] = true;
+                        touchDown[touch.fingerId] = true;
                     }
                     break;
 
@@ -77,26 +78,28 @@ public class TextureButton : MonoBehaviour {
                     if (r.Contains(ScaleToVirtual(touch.position)))
                     {
                         pressed = true;
-                        if (!touchDown[i])
+                        if (!touchDown[touch.fingerId])
                         {
-                            touchDown[i] = true;
+                            touchDown[touch.fingerId] = true;
                             down = true;
                         }
                     }
                     else
                     {
-                        if (touchDown[i])
+                        if (touchDown[touch.fingerId])
                         {
                             up = true;
+                            touchDown[touch.fingerId] = false;
                         }
                     }
                     break;
 
                 case TouchPhase.Ended:
-                    if (touchDown[i])
+                case TouchPhase.Canceled:
+                    if (touchDown[touch.fingerId])
                     {
                         up = true;
-                        touchDown[i] = false;
+                        touchDown[touch.fingerId] = false;
                     }
                     break;
             }

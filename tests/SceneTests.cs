@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using SkiaSharp;
 using UnityEngine;
+using static UnityEngine.TouchPhase;
 using Xunit;
 
 public class SceneTests : SceneTest
@@ -54,7 +55,7 @@ public class SceneTests : SceneTest
 
         void Pressed() => calls += "pressed ";
 
-        void Up() => calls += "up";
+        void Up() => calls += "up ";
     }
 
     [Fact]
@@ -66,15 +67,22 @@ public class SceneTests : SceneTest
         button.eventTarget = recorder;
         (button.buttonDownEvent, button.buttonPressedEvent, button.buttonUpEvent) = ("Down", "Pressed", "Up");
 
-        foreach (Vector2 position in new[] { new Vector2(520, 290), new Vector2(540, 270) })
+        Vector2 inside = new(520, 290), outside = new(540, 270);
+        foreach (Touch[] touches in new Touch[][]
         {
-            foreach (TouchPhase phase in new[] { TouchPhase.Began, TouchPhase.Stationary, TouchPhase.Ended })
-            {
-                Input.touches = new[] { new Touch(phase, position) };
-                Steps(1);
-            }
+            [new Touch(Began, outside), new Touch(Began, inside, 1)],
+            [new Touch(Ended, outside), new Touch(Moved, inside, 1)],
+            [new Touch(Ended, inside, 1)],
+            [new Touch(Began, inside)],
+            [new Touch(Moved, outside)],
+            [new Touch(Moved, inside)],
+            [new Touch(Canceled, inside), new Touch(Began, inside, 10)]
+        })
+        {
+            Input.touches = touches;
+            Steps(1);
         }
-        Assert.Equal("down pressed up", recorder.calls);
+        Assert.Equal("down pressed up down up down pressed up ", recorder.calls);
     }
 
     [Fact]
@@ -122,7 +130,6 @@ public class SceneTests : SceneTest
         Steps(1);
 
         Assert.Equal(new[] { "Screenshot0.png", "Screenshot1.png" }, Directory.GetFiles(".").Select(Path.GetFileName).Order());
-        SKBitmap png = SKBitmap.Decode("Screenshot1.png");
-        Assert.Equal((960, 540), (png.Width, png.Height));
+        Assert.Equal(new SKSizeI(960, 540), SKBitmap.Decode("Screenshot1.png").Info.Size);
     }
 }
