@@ -1,6 +1,6 @@
 // Stand-in for the ad service: it answers a request later from another thread, and prints each ad shown or hidden.
 using System;
-using System.Threading.Tasks;
+using System.Threading;
 using GoogleMobileAds.Api;
 
 namespace GoogleMobileAds.Common;
@@ -24,8 +24,9 @@ internal class AdServiceStandIn : IGoogleMobileAdsBannerClient, IGoogleMobileAds
 
     public void LoadAd(AdRequest request)
     {
-        Task.Delay(50).ContinueWith(task =>
+        new Thread(() =>
         {
+            Thread.Sleep(50);
             if (string.IsNullOrEmpty(adUnitId))
             {
                 listener.FireAdFailedToLoad("Invalid request: no ad unit id");
@@ -35,7 +36,7 @@ internal class AdServiceStandIn : IGoogleMobileAdsBannerClient, IGoogleMobileAds
                 loaded = true;
                 listener.FireAdLoaded();
             }
-        });
+        }).Start();
     }
 
     public bool IsLoaded() => loaded;
