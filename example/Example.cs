@@ -1,4 +1,4 @@
-// The start: does the engine's part for the game level, building its objects as its scene would.
+// Does the engine's part for the game level, building its objects as its scene would.
 using System;
 using System.Linq;
 using System.Threading;
